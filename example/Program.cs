@@ -43,9 +43,12 @@ public class Program {
 				net.SendMessage ("OnTriggerStay", collider);
 				Console.WriteLine (string.Join (" ", filter.mesh.vertices) + " drag " + body.drag);
 			} else if (words.Length == 1) {
-				Input.keyDown = words[0] == "Escape" ? KeyCode.Escape : null;
-				menu.SendMessage (Input.keyDown == null ? words[0] : "Update");
-				Input.keyDown = null;
+				if (words[0] == "Escape") {
+					Input.keyDown = KeyCode.Escape;
+					menu.SendMessage ("Update");
+					Input.keyDown = null;
+				} else
+					menu.SendMessage (words[0]);
 				PrintMenu ();
 			}
 		}
