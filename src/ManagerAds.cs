@@ -58,6 +58,7 @@ public class ManagerAds : MonoBehaviour {
             interstitial.Show();
         }
         // Replaced right after Show so the next call has a fresh ad loading.
+        interstitial.Destroy();
         interstitial = new InterstitialAd(InterstitialAdUnitId);
         InterstitialAdUnitRequest = new AdRequest.Builder().Build();
         interstitial.LoadAd(InterstitialAdUnitRequest);

@@ -23,5 +23,6 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd (AdRequest request) { loaded = true; }
 		public bool IsLoaded () => loaded;
 		public void Show () { loaded = false; Console.WriteLine ("show interstitial " + adUnitId); }
+		public void Destroy () => Console.WriteLine ("destroy interstitial " + adUnitId);
 	}
 }

@@ -33,8 +33,8 @@ public class ProgramTests {
 
 	[Fact]
 	public void PlayLoadsGameSelectionAndShowsAFreshInterstitialEachTime () {
-		string[] play = { "play click", "load GameSelectionScene", "show interstitial interstitial-id", Menu };
-		Assert.Equal (new[] { play, play }, Run ("Play\nPlay")[3..].Chunk (4));
+		string[] play = { "play click", "load GameSelectionScene", "show interstitial interstitial-id", "destroy interstitial interstitial-id", Menu };
+		Assert.Equal (new[] { play, play }, Run ("Play\nPlay")[3..].Chunk (5));
 	}
 
 	[Fact]
