@@ -27,11 +27,8 @@ public class ManagerAds : MonoBehaviour {
         Instance = this;
         // Kept across scene loads so the banner and loaded interstitial survive.
         DontDestroyOnLoad(gameObject);
-        string BIDADMOB;
-        BIDADMOB = BannerID;
-        bannerView = new BannerView(BIDADMOB, AdSize.Banner, AdPosition.TopLeft);
-        AdRequest BannerAdUnitRequest;
-        BannerAdUnitRequest = new AdRequest.Builder().Build();
+        bannerView = new BannerView(BannerID, AdSize.Banner, AdPosition.TopLeft);
+        AdRequest BannerAdUnitRequest = new AdRequest.Builder().Build();
         bannerView.LoadAd(BannerAdUnitRequest);
 
         #region Interstitial
