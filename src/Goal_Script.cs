@@ -47,11 +47,9 @@ public class Goal_Script : MonoBehaviour {
 
 				Vector3 direction = localPos - localVert;
 				
-	#region dot
 				// Only vertices whose normal faces the ball are pulled; the rest go back to rest.
 				bool dot = Vector3.Dot(direction, mesh.normals[i]) > 0;
 				if(dot)
-	#endregion
 				{
 					float power = 0;
 					Color col = new Color(0,0,0);
